@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Sample
+{
+	[XamlFilePath("App.xaml")]
+	public partial class App : Application
+	{
+		public App()
+		{
+			InitializeComponent();
+
+			MainPage = new MainPage();
+		}
+
+		protected override void OnStart()
+		{
+			// Handle when your app starts
+		}
+
+		protected override void OnSleep()
+		{
+			// Handle when your app sleeps
+		}
+
+		protected override void OnResume()
+		{
+			// Handle when your app resumes
+		}
+	}
+
+	[DesignTimeVisible(false)]
+	[XamlFilePath("MainPage.xaml")]
+	public partial class MainPage : ContentPage
+	{
+		public MainPage()
+		{
+			InitializeComponent();
+			BindingContext = new ViewModel();
+		}
+	}
+
+	public class ViewModel
+	{
+		public List<Model> CarriageMotorCfg { get; set; }
+		public System.Windows.Input.ICommand IncrementCommand { get; set; }
+
+		public ViewModel()
+		{
+			List<Model> item = new List<Model>();
+
+			for (var i = 0; i < 10; ++i)
+			{
+				item.Add(new Model()
+				{ 
+					BtnImageSource = "draw.png"
+				});
+			}
+
+			CarriageMotorCfg = item;
+
+			// Row buttons never invoke this one.
+			IncrementCommand = new Command<string>((parameter) =>
+			{
+			});
+		}
+	}
+
+	public class Model
+	{
+		public Model()
+		{
+			// Each row's button binds to this command, because rows resolve bindings against their
+			// Model; the parameter is the literal text "MotorCountString".
+			IncrementCommand = new Command<string>((parameter) =>
+			{
+			});
+		}
+		public string BtnImageSource { get; set; }
+		/// <summary>
+		/// Only the Entry writes here; values set from code after binding don't reach the screen.
+		/// </summary>
+		public string MotorCountString { get; set; }
+		public System.Windows.Input.ICommand IncrementCommand { get; set; }
+	}
+}
