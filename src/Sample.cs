@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Sample
 {
-	[XamlFilePath("App.xaml")]
 	public partial class App : Application
 	{
 		public App()
@@ -32,7 +31,6 @@ namespace Sample
 	}
 
 	[DesignTimeVisible(false)]
-	[XamlFilePath("MainPage.xaml")]
 	public partial class MainPage : ContentPage
 	{
 		public MainPage()
