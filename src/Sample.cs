@@ -66,7 +66,7 @@ namespace Sample
 		}
 	}
 
-	public class Model
+	public class Model : INotifyPropertyChanged
 	{
 		public Model()
 		{
@@ -74,13 +74,22 @@ namespace Sample
 			// Model; the parameter is the literal text "MotorCountString".
 			IncrementCommand = new Command<string>((parameter) =>
 			{
+				int.TryParse(MotorCountString, out var count);
+				MotorCountString = (count + 1).ToString();
 			});
 		}
 		public string BtnImageSource { get; set; }
-		/// <summary>
-		/// Only the Entry writes here; values set from code after binding don't reach the screen.
-		/// </summary>
-		public string MotorCountString { get; set; }
+		private string motorCountString;
+		public string MotorCountString
+		{
+			get => motorCountString;
+			set
+			{
+				motorCountString = value;
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(MotorCountString)));
+			}
+		}
+		public event PropertyChangedEventHandler PropertyChanged;
 		public System.Windows.Input.ICommand IncrementCommand { get; set; }
 	}
 }

@@ -24,5 +24,14 @@ namespace Sample.Tests
 			var rows = Program.Run("3=41");
 			Assert.Equal("41", ((Model)rows[3].BindingContext).MotorCountString);
 		}
+
+		[Fact]
+		public void TapCountsRowUpByOne()
+		{
+			var rows = Program.Run("1", "1", "3=41", "3");
+			Assert.Equal("2", ((Entry)rows[1].Children[1]).Text);
+			Assert.Equal("42", ((Entry)rows[3].Children[1]).Text);
+			Assert.Null(((Entry)rows[2].Children[1]).Text);
+		}
 	}
 }
