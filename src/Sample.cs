@@ -47,17 +47,15 @@ namespace Sample
 
 		public ViewModel()
 		{
-			List<Model> item = new List<Model>();
+			CarriageMotorCfg = new List<Model>();
 
 			for (var i = 0; i < 10; ++i)
 			{
-				item.Add(new Model()
+				CarriageMotorCfg.Add(new Model()
 				{ 
 					BtnImageSource = "draw.png"
 				});
 			}
-
-			CarriageMotorCfg = item;
 
 			// Row buttons never invoke this one.
 			IncrementCommand = new Command<string>((parameter) =>
